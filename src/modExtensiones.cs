@@ -64,7 +64,7 @@ using Newtonsoft.Json.Serialization;
         public static string ParametrosInfo(this System.Data.SqlClient.SqlParameterCollection ObjCol)
         {
             StringBuilder sbInfo = new StringBuilder();
-            sbInfo.AppendFormat("Parametros:", Environment.NewLine);
+            sbInfo.AppendFormat("Parametros:{0}", Environment.NewLine);
             foreach (System.Data.SqlClient.SqlParameter par in ObjCol)
             {
                 string sValPar = "Nothing";

@@ -276,6 +276,7 @@ namespace CVSelvoto {
             Permisionario,
             Usuario
         }
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public enum ClavePaisEnum {
             AFG,// Afghanistan
             ALB,// Albania
@@ -516,6 +517,7 @@ namespace CVSelvoto {
             PTY,// Panamá
             RUH // Arabia Saudita
         }
+        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public enum IncotermsEnum {
             CFR,
             CIF,
