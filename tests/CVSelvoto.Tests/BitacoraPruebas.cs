@@ -20,8 +20,9 @@ namespace CVSelvoto.Tests
             Assert.True(texto.GuardaLog());
             Assert.True(otro.GuardaLog());
 
-            Assert.Contains(texto + DateTime.Now.ToShortDateString() + ":", Bitacora());
-            Assert.Contains(otro, Bitacora());
+            string bitacora = Bitacora();
+            Assert.Contains(texto + DateTime.Now.ToShortDateString() + ":", bitacora);
+            Assert.Contains(otro, bitacora);
         }
 
         [Fact]
@@ -37,8 +38,9 @@ namespace CVSelvoto.Tests
 
             Assert.Equal(2, lista.Items.Count);
             Assert.EndsWith(" " + texto, (string)lista.Items[0]);
-            Assert.Contains(texto, Bitacora());
-            Assert.Contains(otro, Bitacora());
+            string bitacora = Bitacora();
+            Assert.Contains(texto, bitacora);
+            Assert.Contains(otro, bitacora);
         }
 
         [Fact]
