@@ -84,7 +84,7 @@ using Newtonsoft.Json.Serialization;
             }
             else
             {
-                return 0;
+                return null;
             }
         }
 
@@ -233,7 +233,7 @@ using Newtonsoft.Json.Serialization;
             {
                 PropertyDescriptor prop = props[i];
                 if (prop.PropertyType.Name == "Nullable`1")
-                    table.Columns.Add(prop.Name, typeof(System.DateTime));
+                    table.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType));
                 else
                     table.Columns.Add(prop.Name, prop.PropertyType);
             }

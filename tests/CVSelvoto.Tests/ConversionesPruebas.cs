@@ -6,13 +6,13 @@ namespace CVSelvoto.Tests
     public class ConversionesPruebas
     {
         [Fact]
-        public void ConvierteValoresSueltosYDaCeroOVacioSiNoPuede()
+        public void ConvierteValoresSueltosYDaCeroNuloOVacioSiNoPuede()
         {
             Assert.Equal(0, ((object)null).ToEntero());
             Assert.Equal(0, "".ToEntero());
             Assert.Equal(42, "42".ToEntero());
-            Assert.Equal(0, ((object)null).ToEnteroNull());
-            Assert.Equal(0, "".ToEnteroNull());
+            Assert.Null(((object)null).ToEnteroNull());
+            Assert.Null(DBNull.Value.ToEnteroNull());
             Assert.Equal(7, "7".ToEnteroNull());
             Assert.Equal(0m, "abc".ToDecimal());
             Assert.Equal(12.5m, "12.5".ToDecimal());

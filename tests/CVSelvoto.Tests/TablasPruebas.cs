@@ -13,6 +13,7 @@ namespace CVSelvoto.Tests
         {
             public string Tanque { get; set; }
             public DateTime? Fecha { get; set; }
+            public decimal? Volumen { get; set; }
         }
 
         static DataTable Parametros()
@@ -57,15 +58,16 @@ namespace CVSelvoto.Tests
         }
 
         [Fact]
-        public void ListaATabla_UnaFilaPorElementoYNullableComoFecha()
+        public void ListaATabla_UnaFilaPorElementoYNullableConSuTipo()
         {
-            IList<Lectura> lecturas = new List<Lectura> { new Lectura { Tanque = "TQ1", Fecha = new DateTime(2026, 12, 9) }, new Lectura { Tanque = "TQ2" } };
+            IList<Lectura> lecturas = new List<Lectura> { new Lectura { Tanque = "TQ1", Fecha = new DateTime(2026, 12, 9), Volumen = 1500.5m }, new Lectura { Tanque = "TQ2" } };
 
             DataTable tabla = lecturas.jsonToDataTableWithJSONNet();
 
             Assert.Equal(2, tabla.Rows.Count);
             Assert.Equal(typeof(DateTime), tabla.Columns["Fecha"].DataType);
             Assert.Equal(new DateTime(2026, 12, 9), tabla.Rows[0]["Fecha"]);
+            Assert.Equal(1500.5m, tabla.Rows[0]["Volumen"]);
             Assert.Equal("TQ2", tabla.Rows[1]["Tanque"]);
         }
 
