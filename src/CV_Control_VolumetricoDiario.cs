@@ -44,9 +44,7 @@ namespace CVSelvoto
         public ObjBitacora[] Bitacora { get; set; }
         public string NombreArchivo(string G_UUID)
         {
-            string S_Nombre_Archivo =
-                string.Format("D_{0}_{1}_{2}_{3}_{4}_EXO", G_UUID, RfcContribuyente, RfcProveedor, FechaYHoraCorte.ToString("yyyy-MM-dd"), ClaveInstalacion);
-            return S_Nombre_Archivo;
+            return string.Format("D_{0}_{1}_{2}_{3}_{4}_EXO", G_UUID, RfcContribuyente, RfcProveedor, FechaYHoraCorte.ToString("yyyy-MM-dd"), ClaveInstalacion);
         }
         public class objGeolocalizacion
         {

@@ -18,8 +18,7 @@ using Newtonsoft.Json.Serialization;
         public static string C2 = "C2_PLACEHOLDER";
         public static bool OnError(this Exception ex, string Mensaje, string InfoAdicional = "")
         {
-            string ss = string.Format("{0} DESCRIPCIÓN DETALLADA: {1} {2} {3}", Mensaje, ex.ToString(), Environment.NewLine, InfoAdicional);
-             ss.GuardaLog();
+            string.Format("{0} DESCRIPCIÓN DETALLADA: {1} {2} {3}", Mensaje, ex.ToString(), Environment.NewLine, InfoAdicional).GuardaLog();
 
             return true;
                                      
@@ -197,14 +196,12 @@ using Newtonsoft.Json.Serialization;
 
         public static string DataTableToJSONWithJSONNet(this DataTable table)
         {
-            string JSONString = string.Empty;
-            JSONString = JsonConvert.SerializeObject(table);
-            return JSONString;
+            return JsonConvert.SerializeObject(table);
         }
 
         public static System.Data.DataTable jsonToDataTableWithJSONNet(this string jSon)
         {
-            return (System.Data.DataTable)JsonConvert.DeserializeObject(jSon, typeof(System.Data.DataTable));          
+            return JsonConvert.DeserializeObject<System.Data.DataTable>(jSon);
         }
 
         public static Object JSONtoObjetoWithJSONNet(this string jSon, Type tipo)
@@ -213,7 +210,6 @@ using Newtonsoft.Json.Serialization;
         }
         public static string objetoToJSONWithJSONNet(this object obj)
         {
-            string JSONString = string.Empty;
             JsonSerializerSettings configuracionJSON = new JsonSerializerSettings
             {
                 NullValueHandling = NullValueHandling.Ignore
@@ -221,8 +217,7 @@ using Newtonsoft.Json.Serialization;
                 , DateParseHandling = DateParseHandling.DateTimeOffset
             };
 
-            JSONString = JsonConvert.SerializeObject(obj, configuracionJSON);
-            return JSONString;
+            return JsonConvert.SerializeObject(obj, configuracionJSON);
         }
         public static System.Data.DataTable jsonToDataTableWithJSONNet<T>(this IList<T> data)
         {
@@ -400,8 +395,7 @@ using Newtonsoft.Json.Serialization;
             inStream.Close();
             
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-            String myString = encoding.GetString(buffer);
-            return myString;
+            return encoding.GetString(buffer);
         }
 
         public static byte[] ObjectToByteArray(this object obj)

@@ -45,8 +45,7 @@ namespace CVSelvoto {
         public ObjBitacoraMensual[] BitacoraMensual { get; set; }
 
         public string NombreArchivo(string G_UUID) {
-            string Nombre = string.Format("M_{0}_{1}_{2}_{3}_{4}_EXO", G_UUID, RfcContribuyente, RfcProveedor, FechaYHoraReporteMes.ToString("yyyy-MM-dd"), ClaveInstalacion);
-            return Nombre;
+            return string.Format("M_{0}_{1}_{2}_{3}_{4}_EXO", G_UUID, RfcContribuyente, RfcProveedor, FechaYHoraReporteMes.ToString("yyyy-MM-dd"), ClaveInstalacion);
         }
         public class objGeolocalizacion {
             [JsonProperty(Required = Required.Always)]
