@@ -262,10 +262,10 @@ using Newtonsoft.Json.Serialization;
             return false;
         }
 
-        public static DateTime ToDateTime(this Object Str)
+        public static DateTime ToDateTime(this Object Obj)
         {
-            if ((Str != null) && (Str.ToString() != "") && IsDate(Str.ToString()))
-                return Convert.ToDateTime(Str);
+            if ((Obj != null) && (Obj.ToString() != "") && IsDate(Obj.ToString()))
+                return Convert.ToDateTime(Obj);
             return new DateTime();
         }
 

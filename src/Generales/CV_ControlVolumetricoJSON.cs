@@ -251,8 +251,8 @@ namespace CVSelvoto {
         }
         public class objCantidadMonetariaX {
             public double CantidadMonetaria { get; set; }
-            public objCantidadMonetariaX(double objCantidadMonetaria_) {
-                CantidadMonetaria = objCantidadMonetaria_;
+            public objCantidadMonetariaX(double CantidadMonetaria_) {
+                CantidadMonetaria = CantidadMonetaria_;
             }
         }
         public class ObjBitacoraMensual {
@@ -549,8 +549,8 @@ namespace CVSelvoto {
             public const string Traslado = "Traslado";
         }
         public Type BindToType(string assemblyName, string typeName) {
-            var excludedTypes = new[] { "OtroCampo", "AisleLocation", "WarehouseLocation" };
-            if (!excludedTypes.Contains(typeName))
+            var tiposPermitidos = new[] { "OtroCampo", "AisleLocation", "WarehouseLocation" };
+            if (!tiposPermitidos.Contains(typeName))
                 return null;
             return Binder.BindToType(assemblyName, typeName);
         }
